@@ -84,7 +84,7 @@ namespace LanroRen
 
                     // The new reference is added before any old one is removed, so the child list
                     // is never empty during the swap.
-                    state.ChildNode.AddRef(filteredObject.ParentNodes);
+                    state.ChildNode.AddRef(filteredObject);
 
 					// BeginAutoDeleting and EndAutoDeleting must stay paired around the removals.
 					hkRefUtils.BeginAutoDeleting();
@@ -275,9 +275,8 @@ namespace LanroRen
                 else
                     transitionsGrid[1,x].Value = "";
 
-                // Both cells are marked read-only on every rebuild.
+                // Name cells are marked read-only on every rebuild; Priority cells stay editable.
                 transitionsGrid[0,x].ReadOnly = true;
-                transitionsGrid[1,x].ReadOnly = true;
             }
         }
 
@@ -472,9 +471,9 @@ namespace LanroRen
             // and broadcast; "-1" or "abc" goes to the else branch.
             if (success && num >= 0)
             {
-                if (num != trans.Priority)
+                if (num != trans.InterruptionPriority)
                 {
-                    // The write happens only when num differs from trans.Priority.
+                    // The write happens only when num differs from trans.InterruptionPriority.
                     hkUndoSystem.BeginGroup("Change Transition Priority");
                     trans.InterruptionPriority = num;
                     hkMessagePump.Send(this, "FrameworkDataChange", trans, "InterruptionPriority", -1);
@@ -684,6 +683,7 @@ namespace LanroRen
             this.transitionsGrid.TabIndex = 120;
             this.transitionsGrid.UseDummyScrollbar = true;
             this.transitionsGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.transitionsGrid_CellValueChanged);
+            this.transitionsGrid.DoubleClick += new System.EventHandler(this.transitionGridCell_DoubleClick);
             // 
             // Column2
             // 
