@@ -49,6 +49,14 @@ namespace LanroRen
             InitializeComponent();
             hkMessagePump.Register(OnMessage);
             FillNodeList();
+        }
+
+        /// <summary>
+        /// The first state is selected once the window is shown, so the editor's grid has a current cell.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
             hkDataStore.SelectSingleObject(this, hkDataStore.Nodes.Find(n => n is hkState));
         }
 

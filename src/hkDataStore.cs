@@ -45,7 +45,8 @@ namespace LanroRen
                 else if (words.Length == 3 && words[0] == "Transition" && state != null)
                 {
                     hkTransition transition = new hkTransition(words[1]);
-                    transition.InterruptionPriority = int.Parse(words[2]);
+                    if (!int.TryParse(words[2], out transition.InterruptionPriority))
+                        throw new FormatException(path + ", line " + lineNumber + ": not a priority: " + words[2]);
                     state.TransitionsOut.AddRef(transition);
                     node = transition;
                 }

@@ -271,7 +271,7 @@ namespace LanroRen
                 // A missing transition still gets a row, with an empty priority cell, so the row
                 // indexes stay aligned.
                 if (tr != null)
-                    transitionsGrid[1,x].Value = tr.InterruptionPriority;
+                    transitionsGrid[1,x].Value = tr.InterruptionPriority.ToString();
                 else
                     transitionsGrid[1,x].Value = "";
 
