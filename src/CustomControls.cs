@@ -16,7 +16,7 @@ namespace CustomControls
         public bool FixLastColumnOnFirstShow { get; set; }
 
         /// <summary>
-        /// When true, the vertical scrollbar's room is kept even when no scrolling is needed.
+        /// When true, the grid scrolls vertically only: no horizontal scrollbar is shown.
         /// </summary>
         public bool UseDummyScrollbar
         {

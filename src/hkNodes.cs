@@ -13,7 +13,7 @@ namespace LanroRen
     /// </summary>
     public class hkBaseNode
     {
-        public string Name;
+        public string Name { get; set; }
 
         public hkBaseNode(string name)
         {

@@ -184,7 +184,8 @@ namespace LanroRen.Tests
             string[] listed = null;
             m_pick = picker =>
             {
-                listed = Find<ListBox>(picker, "nodeList").Items.Cast<hkBaseNode>().Select(n => n.Name).ToArray();
+                ListBox list = Find<ListBox>(picker, "nodeList");
+                listed = list.Items.Cast<object>().Select(list.GetItemText).ToArray();
                 Pick(picker, "RunClip", true);
             };
             Get<Button>("newChildNodeButton").PerformClick();
