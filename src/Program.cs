@@ -107,7 +107,7 @@ namespace LanroRen
                 return;
 
             hkBaseNode node = hkDataStore.Nodes[index];
-            nodeList.SelectedIndex = index;
+            hkDataStore.SelectSingleObject(this, node);
             nodeList.DoDragDrop(new DataObject(hkDataStore.DragFormat, node), DragDropEffects.Link | DragDropEffects.Copy | DragDropEffects.Move);
         }
 
