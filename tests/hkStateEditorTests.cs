@@ -143,8 +143,10 @@ namespace LanroRen.Tests
             Assert.False(Get<Button>("editEnterNotifyEventButton").Enabled);
             Assert.True(Get<Button>("editTransitionButton").Enabled);
 
-            // A state with no transitions leaves the grid empty and the transition buttons disabled.
-            hkDataStore.SelectSingleObject(null, Node("Walk"));
+            // A state chosen in the main window's list is shown; with no transitions its grid is
+            // empty and the transition buttons disabled.
+            Find<ListBox>(m_form, "nodeList").SelectedIndex = hkDataStore.Nodes.IndexOf(Node("Walk"));
+            Assert.Equal("Walk", Get<Label>("scratchPadBar").Text.Split(' ').Last());
             Assert.Empty(GridNames());
             Assert.False(Get<Button>("deleteTransitionButton").Enabled);
         }
