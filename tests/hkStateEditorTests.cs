@@ -198,12 +198,17 @@ namespace LanroRen.Tests
             Assert.Equal("RunClip", Get<Label>("childNodeLabel").Text);
         }
 
-        [Fact]
-        public void EditButtonsSelectTheNodeInTheMainWindow()
+        private void GiveIdleAChildAndEvents()
         {
             m_idle.ChildNode.AddRef(Node("IdleClip"));
             m_idle.EnterNotifyEvent.AddRef((hkEvent)Node("FootstepEvent"));
             m_idle.ExitNotifyEvent.AddRef((hkEvent)Node("LandEvent"));
+        }
+
+        [Fact]
+        public void EditButtonsSelectTheNodeInTheMainWindow()
+        {
+            GiveIdleAChildAndEvents();
             var buttons = new[] { "editChildNodeButton", "IdleClip", "editEnterNotifyEventButton", "FootstepEvent", "editExitNotifyEventButton", "LandEvent" };
             for (int i = 0; i < buttons.Length; i += 2)
             {
@@ -245,9 +250,7 @@ namespace LanroRen.Tests
         [Fact]
         public void DoubleClickingALabelSelectsItsNodeAsAChild()
         {
-            m_idle.ChildNode.AddRef(Node("IdleClip"));
-            m_idle.EnterNotifyEvent.AddRef((hkEvent)Node("FootstepEvent"));
-            m_idle.ExitNotifyEvent.AddRef((hkEvent)Node("LandEvent"));
+            GiveIdleAChildAndEvents();
             var labels = new[] { "childNodeLabel", "IdleClip", "enterNotifyEventTextBox", "FootstepEvent", "exitNotifyEventTextBox", "LandEvent" };
             for (int i = 0; i < labels.Length; i += 2)
             {
