@@ -70,8 +70,8 @@ namespace LanroRen
                     confirm = false;
                     string messageBoxText = "This will remove the current node. Are you sure you want to replace it?";
                     string title = "Confirm Node Replacement";
-                    DialogResult authConfirmation = MessageBox.Show(this, messageBoxText, title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                    if (authConfirmation == DialogResult.Yes)
+                    DialogResult confirmation = MessageBox.Show(this, messageBoxText, title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                    if (confirmation == DialogResult.Yes)
                     {
                         confirm = true;
                     }
@@ -249,7 +249,7 @@ namespace LanroRen
         /// </summary>
         protected void RebuildTransitionsGrid()
         {
-            hkState t = GetState();
+            hkState state = GetState();
 
             // Same grey (155,155,155) that InitializeComponent sets, reapplied after ClearAll.
             Color gridColor = Color.FromArgb(155, 155, 155);
@@ -262,12 +262,12 @@ namespace LanroRen
             transitionsGrid.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
             transitionsGrid.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
 
-            for (int x = 0; x < t.TransitionsOut.RefCount; x++)
+            for (int x = 0; x < state.TransitionsOut.RefCount; x++)
             {
                 transitionsGrid.Rows.Add(1);
 
-                hkNameEditHelper.ShowTargetNameInCell(transitionsGrid[0,x], t.TransitionsOut, x, "node");
-                hkTransition tr = t.TransitionsOut.QuickDeref(x);
+                hkNameEditHelper.ShowTargetNameInCell(transitionsGrid[0,x], state.TransitionsOut, x, "node");
+                hkTransition tr = state.TransitionsOut.QuickDeref(x);
                 // A missing transition still gets a row, with an empty priority cell, so the row
                 // indexes stay aligned.
                 if (tr != null)
@@ -317,7 +317,6 @@ namespace LanroRen
             hkState state = GetState();
 
             int row = transitionsGrid.CurrentCell.RowIndex;
-            int column = transitionsGrid.CurrentCell.ColumnIndex;
             if (row >= 0 && row < transitionsGrid.Rows.Count
             && !state.TransitionsOut.RefMissing(row))
             {
@@ -385,7 +384,6 @@ namespace LanroRen
             hkState state = GetState();
 
             int row = transitionsGrid.CurrentCell.RowIndex;
-            int column = transitionsGrid.CurrentCell.ColumnIndex;
 
             if (row >= 0 && row < transitionsGrid.Rows.Count)
             {
@@ -512,10 +510,10 @@ namespace LanroRen
 
             string messageBoxText = "This will delete the current node. Are you sure you want to replace it?";
             string title = "Confirm Node Replacement";
-            DialogResult authConfirmation = 
+            DialogResult confirmation = 
                 MessageBox.Show(this, messageBoxText, title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
-            return authConfirmation;
+            return confirmation;
         }
 
         /// <summary>
