@@ -1,5 +1,5 @@
 /*
- * The rules the jobs rest on: undo group pairing, the auto-deleting bracket, deletion from every
+ * The model's rules: undo group pairing, the auto-deleting bracket, deletion from every
  * reference list, drag filtering, and the start's handling of a bad document.
  */
 using System;

@@ -1,7 +1,7 @@
 /*
- * One test a job of shared/NOTES.md: a document is loaded, the main window is shown as Program.Main
- * shows it, and its hkStateEditor is worked through its own controls. A timer answers the modal
- * boxes and pickers, since ShowDialog and MessageBox.Show wait until they are closed.
+ * Each test loads a document, shows the main window as Program.Main shows it, and works its
+ * hkStateEditor through its own controls. A timer answers the modal boxes and pickers,
+ * since ShowDialog and MessageBox.Show wait until they are closed.
  */
 using System;
 using System.Collections.Generic;
